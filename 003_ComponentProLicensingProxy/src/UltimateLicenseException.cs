@@ -46,6 +46,7 @@ namespace ComponentPro.Licensing.Proxy
         /// <param name="status"> Status. </param>
         internal UltimateLicenseException(UltimateLicenseExceptionStatus status) : base(NetFormatted(status))
         {
+            Status = status;
         }
 
         /// <summary>
@@ -55,6 +56,7 @@ namespace ComponentPro.Licensing.Proxy
         /// <param name="innerException"> Inner exception. </param>
         internal UltimateLicenseException(UltimateLicenseExceptionStatus status, System.Exception innerException) : base(NetFormatted(status), innerException)
         {
+            Status = status;
         }
 
         /// <summary>
