@@ -44,7 +44,7 @@ namespace ComponentPro.Licensing.Proxy
         ///     Constructs a UltimateLicenseException.
         /// </summary>
         /// <param name="status"> Status. </param>
-        internal UltimateLicenseException(UltimateLicenseExceptionStatus status) : base(NetFormatted(status))
+        internal UltimateLicenseException(UltimateLicenseExceptionStatus status) : base(MessageText(status))
         {
             Status = status;
         }
@@ -54,7 +54,7 @@ namespace ComponentPro.Licensing.Proxy
         /// </summary>
         /// <param name="status"> Status. </param>
         /// <param name="innerException"> Inner exception. </param>
-        internal UltimateLicenseException(UltimateLicenseExceptionStatus status, System.Exception innerException) : base(NetFormatted(status), innerException)
+        internal UltimateLicenseException(UltimateLicenseExceptionStatus status, System.Exception innerException) : base(MessageText(status), innerException)
         {
             Status = status;
         }
@@ -64,7 +64,7 @@ namespace ComponentPro.Licensing.Proxy
         /// </summary>
         /// <param name="exceptionStatus"> Status. </param>
         /// <returns> User-friendly message. </returns>
-        private static string NetFormatted(UltimateLicenseExceptionStatus exceptionStatus)
+        private static string MessageText(UltimateLicenseExceptionStatus exceptionStatus)
         {
             // The result becomes the exception's Message through the base constructor, so it is
             // fixed once the exception is built. Each branch ends with the same contact sentence,
